@@ -1,5 +1,7 @@
 using MiveZa_Utilities.Http;
+using MiveZa_Utilities.Logging;
 using MiveZa_Utilities.Reflection;
+using System;
 using System.Net.Http;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
@@ -30,11 +32,12 @@ namespace MiveZa_C_Sharp_Utilities_Test
 
         #region main
 
-        private static async Task Main()
+        private static async Task Main(string[] args)
         {
             // A fresh HttpClient per call is fine for this single request but should not be copied
             // into a loop.
-            Quote? quote = await new HttpClient().GetJsonObjectAsync<Quote>("https://api.quotable.io/random");
+            Quote? quote = await new HttpClient().GetJsonObjectAsync<Quote>(
+                args.Length > 0 ? args[0] : "https://api.quotable.io/random");
             // Quote is nullable, so these reads throw if deserialization yields null.
             WriteLine(quote.Id);
             WriteLine(quote.Content);
@@ -46,6 +49,11 @@ namespace MiveZa_C_Sharp_Utilities_Test
             WriteLine(otherQuote.Id);
             WriteLine(otherQuote.Content);
             WriteLine(otherQuote.Author);
+
+            foreach (LogSeverity severity in Enum.GetValues<LogSeverity>())
+            {
+                logger.Log(severity, "A sample log line");
+            }
         }
 
         #endregion
