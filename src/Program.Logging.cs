@@ -39,7 +39,7 @@ namespace MiveZa_C_Sharp_Utilities_Test
                 },
                 FormatConfig = new()
                 {
-                    ConsoleFormat = "{<DateTime>:hh:mm:ss} | {<LogSeverity>,-5} | {<Message>}"
+                    ConsoleFormat = "{<DateTime>:HH:mm:ss} | {<LogSeverity>,-5} | {<Message>}"
                 }
             }
         };
